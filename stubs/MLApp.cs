@@ -13,9 +13,9 @@ namespace MLApp
 
         public int Visible;
 
-        public string Execute(string Name)
+        public string Execute(string Command)
         {
-            octave.StandardInput.WriteLine(Name + "\ndisp('\\f')");
+            octave.StandardInput.WriteLine(Command + "\ndisp('\\f')");
             string output = "", line;
             while ((line = octave.StandardOutput.ReadLine()) != "\\f")
                 output += line + "\n";
